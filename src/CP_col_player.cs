@@ -171,7 +171,7 @@ public class CP_col_player : MonoBehaviour {
                 indicator = 3;
             }
 
-            if (col.gameObject.tag == "Ftag" && indicator == 2)
+            if (col.gameObject.tag == "Ftag" && indicator == 3)
             {
                 trigger = 1; //Stage Clear
                 PlayerPrefs.SetInt("Stage2", 2);

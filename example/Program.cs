@@ -23,7 +23,7 @@ public static class Program {
 	}
 
 	/// <summary>Loads level 0 of the game named by its menu class; false for another name.</summary>
-	public static bool Start (string game) {
+	static bool Start (string game) {
 		if (game == "MenuManager") {
 			Host.BuildScene = Scenes.MenuManager;
 		} else if (game == "Menu_Manager") {
@@ -36,7 +36,7 @@ public static class Program {
 		return true;
 	}
 
-	public static void Command (string line) {
+	static void Command (string line) {
 		string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0 || words[0].StartsWith("#")) {
 			return;

@@ -9,6 +9,6 @@ public class CarRotation : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        transform.Rotate(new Vector3(0,transform.rotation.y+30*Time.deltaTime,0));
+        transform.Rotate(new Vector3(0,30*Time.deltaTime,0));
 	}
 }

@@ -204,7 +204,6 @@ public class Menu_Manager : MonoBehaviour
         CheckStage = 1;
         StartCoroutine(loadingPanelView());
        
-        Application.LoadLevel(2);
     }
     public void Stage2()
     {
@@ -212,7 +211,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 2;
-            Application.LoadLevel(2);
         }
 
     }
@@ -222,7 +220,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 3;
-            Application.LoadLevel(2);
         }
     }
     public void Stage4()
@@ -231,7 +228,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 4;
-            Application.LoadLevel(2);
         }
     }
     public void Stage5()
@@ -240,7 +236,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 5;
-            Application.LoadLevel(2);
         }
     }
     public void Stage6()
@@ -249,7 +244,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 6;
-            Application.LoadLevel(2);
         }
     }
     public void Stage7()
@@ -258,7 +252,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 7;
-            Application.LoadLevel(2);
         }
     }
     public void Stage8()
@@ -267,7 +260,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 8;
-            Application.LoadLevel(2);
         }
     }
     public void Stage9()
@@ -276,7 +268,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 9;
-            Application.LoadLevel(2);
         }
     }
     public void Stage10()
@@ -285,7 +276,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 10;
-            Application.LoadLevel(2);
         }
     }
     public void Stage11()
@@ -294,7 +284,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 11;
-            Application.LoadLevel(2);
         }
     }
     public void Stage12()
@@ -303,7 +292,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 12;
-            Application.LoadLevel(2);
         }
     }
     public void Stage13()
@@ -312,7 +300,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 13;
-            Application.LoadLevel(2);
         }
     }
     public void Stage14()
@@ -321,7 +308,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 14;
-            Application.LoadLevel(2);
         }
     }
     public void Stage15()
@@ -330,7 +316,6 @@ public class Menu_Manager : MonoBehaviour
         {
             StartCoroutine(loadingPanelView());
             CheckStage = 15;
-            Application.LoadLevel(2);
         }
     }
 
@@ -370,7 +355,7 @@ public class Menu_Manager : MonoBehaviour
         Admob.Instance().removeNativeBanner("defaultNativeBanner"); 
         loading_panel.SetActive(true);
         yield return new WaitForSeconds(3);
-        Invoke("ShowInterstitial", 3f);
+        Invoke("ShowInterstitial", 1f);
         Admob.Instance().showBannerRelative(AdSize.SmartBanner, AdPosition.TOP_CENTER, 0, "defaultBanner");
         yield return new WaitForSeconds(2);
         Application.LoadLevel(2);

@@ -5,7 +5,7 @@ using static Play;
 public class Menu_ManagerTests {
 
 	const string Menu = "wait 5;";
-	const string Stage1 = Menu + "click Stage1;";
+	const string Stage1 = Menu + "click Stage1;wait 5;";
 	const string Clear1 = "enter Ctag1;enter Ctag2;enter Ctag3;enter Ftag;";
 
 	[Fact]
@@ -75,18 +75,21 @@ public class Menu_ManagerTests {
 		Assert.Contains("text=\"\"", s[4]);
 		Assert.Contains("loading_panel: on", s[5]);
 		Assert.Contains("level=1", s[6]);
+		Assert.Equal("admob interstitial", FullScreenAds(s[6]));
 		Assert.Contains("level: 2", s[7]);
 	}
 
 	[Fact]
 	public void D5_PlayStart () {
-		string[] s = Shows("Menu_Manager", Menu + "click GotoNextPanel;click nextAkela;click selectmode;click level_mode;click Stage1;show");
-		Assert.Contains("YellowCar: on pos=(-659.30, 23.70, -535.50) rot=(0.00, 42.60, 0.00)\n", s[0]);
-		Assert.Contains("jeep: off pos=(-659.30, 23.70, -535.50) rot=(0.00, 42.60, 0.00) RCC_CarControllerV3 off", s[0]);
-		Assert.Contains("blueDaala: off pos=(-659.30, 23.70, -535.50) rot=(0.00, 42.60, 0.00) RCC_CarControllerV3 off", s[0]);
-		Assert.Contains("MainCam: on pos=(0.00, 0.00, 0.00) rot=(0.00, 0.00, 0.00) target=YellowCar", s[0]);
-		Assert.Contains("CpStage1: on", s[0]);
-		Assert.Equal(1, Count(s[0], "CpStage\\d+: on"));
+		string[] s = Shows("Menu_Manager", Menu + "click GotoNextPanel;click nextAkela;click selectmode;click level_mode;click Stage1;show loading;wait 5;show");
+		Assert.Contains("loading_panel: on", s[0]);
+		Assert.Contains("level=1", s[0]);
+		Assert.Contains("YellowCar: on pos=(-659.30, 23.70, -535.50) rot=(0.00, 42.60, 0.00)\n", s[1]);
+		Assert.Contains("jeep: off pos=(-659.30, 23.70, -535.50) rot=(0.00, 42.60, 0.00) RCC_CarControllerV3 off", s[1]);
+		Assert.Contains("blueDaala: off pos=(-659.30, 23.70, -535.50) rot=(0.00, 42.60, 0.00) RCC_CarControllerV3 off", s[1]);
+		Assert.Contains("MainCam: on pos=(0.00, 0.00, 0.00) rot=(0.00, 0.00, 0.00) target=YellowCar", s[1]);
+		Assert.Contains("CpStage1: on", s[1]);
+		Assert.Equal(1, Count(s[1], "CpStage\\d+: on"));
 	}
 
 	[Fact]
@@ -114,8 +117,8 @@ public class Menu_ManagerTests {
 
 	[Fact]
 	public void D8_PauseMenu () {
-		string[] s = Shows("Menu_Manager", Menu + "click nextAkela;click Stage1;click pause;show;click resume;show;click pause;click restart;show loading;wait 1.1;show none;"
-			+ "click goToMainMenu;show none;click Stage1;show jeep;click next;show");
+		string[] s = Shows("Menu_Manager", Menu + "click nextAkela;click Stage1;wait 5;click pause;show;click resume;show;click pause;click restart;show loading;wait 1.1;show none;"
+			+ "click goToMainMenu;show none;click Stage1;wait 5;show jeep;click next;show");
 		Assert.Contains("timeScale=0.0001", s[0]);
 		Assert.Contains("pausePanel: on", s[0]);
 		Assert.Contains("GamePanel: off", s[0]);
@@ -147,7 +150,7 @@ public class Menu_ManagerTests {
 
 	[Fact]
 	public void Stages_OpenOnValueNOfTheStageBefore () {
-		string[] s = Shows("Menu_Manager", Menu + "click Stage2;show none;" + "click Stage1;" + Clear1 + "click next;click Stage3;show none;click Stage2;"
+		string[] s = Shows("Menu_Manager", Menu + "click Stage2;show none;" + "click Stage1;wait 5;" + Clear1 + "click next;click Stage3;show none;click Stage2;wait 5;"
 			+ "enter Ctag1;enter Ctag2;enter Ctag3;show CheckPoint6;enter Ftag;click next;show");
 		Assert.Contains("level=1", s[0]);
 		Assert.Contains("level=1", s[1]);
@@ -194,6 +197,6 @@ public class Menu_ManagerTests {
 	[Fact]
 	public void FullScreenAds_FallBackInOrder () {
 		string output = Run("Menu_Manager", Stage1 + "click pause;click resume;click pause");
-		Assert.Equal("unityads video,applovin interstitial", FullScreenAds(output));
+		Assert.Equal("admob interstitial,unityads video,applovin interstitial", FullScreenAds(output));
 	}
 }

@@ -139,7 +139,7 @@ public class Countdown_timer : MonoBehaviour
             CP_col_player.trigger = 0;
             fpc();
         }
-        if (timeleft <= 0 && CP_col_player.trigger == 0)
+        if (timeleft <= 0 && CP_col_player.trigger == 0 && !Failed_panel.activeSelf)
         {
             Time.timeScale = 0.1f;
             StopCoroutine("LoseTime");

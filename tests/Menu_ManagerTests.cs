@@ -182,6 +182,7 @@ public class Menu_ManagerTests {
 		Assert.Contains("GamePanel: off", s[1]);
 		Assert.Contains("timeScale=0.1", s[1]);
 		Assert.Contains("ad: unityads video", s[1]);
+		Assert.Equal(1, Count(s[1], "ad: admob banner defaultBanner MediumRectangle"));
 		s = Shows("Menu_Manager", Menu + "click free_mode;wait 5.2;show countdownText;wait 4;show countdownText");
 		Assert.Contains("text=\"3301\"", s[0]);
 		Assert.Contains("text=\"3301\"", s[1]);

@@ -356,7 +356,7 @@ public class gamePanelMenu : MonoBehaviour {
 		// otherwise stay slowed in the loaded scene.
 		Application.LoadLevel (1);
 		Time.timeScale = 1;
-		admob.Admob.Instance ().removeNativeBanner ("defaultNativeBanner");
+		admob.Admob.Instance ().removeBanner ("defaultBanner");
 		// With 0 selected, the next Start picks the jeep.
 		Menu_Manager.trigger_car_selection = 0;
 	}
@@ -366,7 +366,7 @@ public class gamePanelMenu : MonoBehaviour {
 		// nxt is static, so it still reads 1 after scene 1 loads. This class never clears it.
 		nxt = 1;
 		Time.timeScale = 1;
-		admob.Admob.Instance().removeNativeBanner("defaultNativeBanner");
+		admob.Admob.Instance().removeBanner("defaultBanner");
 	}
 
 	/// <summary>

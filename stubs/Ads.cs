@@ -73,6 +73,10 @@ namespace admob {
 		public void removeNativeBanner (string name) {
 			Host.Out.WriteLine("ad: admob remove " + name);
 		}
+
+		public void removeBanner (string name) {
+			Host.Out.WriteLine("ad: admob remove " + name);
+		}
 	}
 }
 

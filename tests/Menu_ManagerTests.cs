@@ -129,8 +129,10 @@ public class Menu_ManagerTests {
 		Assert.Contains("loading__panel: on", s[2]);
 		Assert.Contains("level: 2", s[3]);
 		Assert.Contains("level=1 timeScale=1", s[4]);
+		Assert.Contains("ad: admob remove defaultBanner", s[4]);
 		Assert.Contains("jeep: on", s[5]);
 		Assert.Contains("StagesPanel: on", s[6]);
+		Assert.Contains("ad: admob remove defaultBanner", s[6]);
 		Assert.Contains("mainmenupanel: off", s[6]);
 	}
 

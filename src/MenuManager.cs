@@ -297,66 +297,66 @@ public class MenuManager : MonoBehaviour {
 	//Levels Indicator
 	public void Stage1(){
 		StageIndicator = 1;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage2(){
 		StageIndicator = 2;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage3(){
 		StageIndicator = 3;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage4(){
 		StageIndicator = 4;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage5(){
 		StageIndicator = 5;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage6(){
 		StageIndicator = 6;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage7(){
 		StageIndicator = 7;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public 	void Stage8(){
 		StageIndicator = 8;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage9(){
 		StageIndicator = 9;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage10(){
 		StageIndicator = 10;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage11(){
 		StageIndicator = 11;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage12(){
 		StageIndicator = 12;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage13(){
 		StageIndicator = 13;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage14(){
 		StageIndicator = 14;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	public void Stage15(){
 		StageIndicator = 15;
-		LoadGmaeScene ();
+		LoadGameScene ();
 	}
 	//Loading Screen
-	void LoadGmaeScene(){
+	void LoadGameScene(){
 		admob.Admob.Instance().removeNativeBanner("defaultNativeBanner");
 		LoadingObject.SetActive(true);
 		LoadingCar.SetActive (true);

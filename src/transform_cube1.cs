@@ -3,7 +3,6 @@ using UnityEngine;
 public class transform_cube1 : MonoBehaviour {
 
 	public GameObject car21;
-	float temppos;
 
 
 	// Update is called once per frame

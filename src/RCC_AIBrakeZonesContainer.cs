@@ -23,8 +23,7 @@ public class RCC_AIBrakeZonesContainer : MonoBehaviour {
 			// rotation and scale.
 			Gizmos.matrix = brakeZones[i].transform.localToWorldMatrix;
 			Gizmos.color = new Color(1, 0, 0, 0.25f);
-			Vector3 sizenew = brakeZones[i].GetComponent<BoxCollider>().size;
-			Gizmos.DrawCube(Vector3.zero, sizenew);
+			Gizmos.DrawCube(Vector3.zero, brakeZones[i].GetComponent<BoxCollider>().size);
 
 		}
 

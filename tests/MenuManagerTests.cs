@@ -1,7 +1,7 @@
 using Xunit;
 using static Play;
 
-/// <summary>The jobs M1..M11 of the game whose menu is MenuManager, then the rules they rest on.</summary>
+/// <summary>The jobs of the game whose menu is MenuManager, then the rules they rest on.</summary>
 public class MenuManagerTests {
 
 	const string Menu = "wait 5;";
@@ -11,7 +11,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M1_LoadingScreen () {
+	public void LoadingScreen () {
 		string[] s = Shows("MenuManager", "click StartApp;click StartApp;wait 4.5;show none;wait 0.2;show none");
 		Assert.Contains("ad: admob native Native3 280x250 TOP_LEFT", s[0]);
 		Assert.Contains("ad: admob native Native4 280x250 TOP_RIGHT", s[0]);
@@ -21,7 +21,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M2_MenuStart () {
+	public void MenuStart () {
 		string[] s = Shows("MenuManager", Menu + "show");
 		Assert.Contains("ad: admob banner defaultBanner SmartBanner TOP_CENTER", s[0]);
 		Assert.Contains("LoadingObject: off", s[0]);
@@ -32,7 +32,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M3_CarChoice () {
+	public void CarChoice () {
 		string[] s = Shows("MenuManager", Menu + "click GoToStages;show;click WhiteCarF;show;wait 1;show CarTable;click CarSelect;show");
 		Assert.Contains("CarsPanel: on", s[0]);
 		Assert.Contains("CarTable: on", s[0]);
@@ -52,7 +52,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M4_CarColour () {
+	public void CarColour () {
 		string[] s = Shows("MenuManager", Menu + "click GoToStages;click GreenColorF;show BlueCar;click MgentaColorF;click Stage1;wait 3.1;show BlueCar");
 		Assert.Contains("BlueCar: on pos=(0.00, 0.00, 0.00) rot=", s[0]);
 		Assert.Contains("color=(0.00, 1.00, 0.00, 1.00)", s[0]);
@@ -61,7 +61,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M5_StageStart () {
+	public void StageStart () {
 		string[] s = Shows("MenuManager", Menu + "click Stage7;wait 1;show Loading;wait 1.9;show none;wait 0.2;show Stage");
 		Assert.Contains("ad: admob banner defaultBanner 500x240 TOP_CENTER", s[0]);
 		Assert.Contains("LoadingObject: on", s[0]);
@@ -73,7 +73,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M6_MenuExtras () {
+	public void MenuExtras () {
 		string output = Run("MenuManager", Menu + "click RateUs;click awae;click awae;click ReturnToMenu;show Main;key Escape;show none");
 		Assert.Contains("open: https://play.google.com/store/apps/details?id=com.example.roaddriver", output);
 		Assert.Equal("admob interstitial,startapp splash,startapp interstitial", FullScreenAds(output));
@@ -82,7 +82,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M7_PlayStart () {
+	public void PlayStart () {
 		string[] s = Shows("MenuManager", Menu + "click GoToStages;click YellowCarF;click CarSelect;click Stage5;wait 3.1;show");
 		Assert.Contains("YellowCar: on", s[0]);
 		Assert.Contains("Stage5: on", s[0]);
@@ -93,7 +93,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M8_PauseMenu () {
+	public void PauseMenu () {
 		string[] s = Shows("MenuManager", Stage(2) + "click Puase;show;click Resume;show;click RateUs;click Puase;click Restart;show none;"
 			+ "click NextStage;show;click Stage2;wait 3.1;click MainMenu;show none;wait 5;show Main");
 		Assert.Contains("PausePanel: on", s[0]);
@@ -112,7 +112,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M9_StuntCameras () {
+	public void StuntCameras () {
 		string[] s = Shows("MenuManager", Stage(4) + "enter BrickBreaker;show;enter BackTomainCamera;show;enter SecondCamera;show;exit SecondCamera;show");
 		Assert.Contains("Stage4Camera: on", s[0]);
 		Assert.Contains("MainCam: off", s[0]);
@@ -127,7 +127,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M10_Crash () {
+	public void Crash () {
 		string[] s = Shows("MenuManager", Stage(1) + "show none;enter GameOver;show");
 		Assert.Contains("ad: admob native Native3 280x250 BOTTOM_LEFT", s[1]);
 		Assert.Contains("ad: admob native Native2 280x80 TOP_RIGHT", s[1]);
@@ -138,7 +138,7 @@ public class MenuManagerTests {
 	}
 
 	[Fact]
-	public void M11_Finish () {
+	public void Finish () {
 		string[] s = Shows("MenuManager", Stage(3) + "enter Finish;show;wait 4.9;show Finish;wait 0.2;show Finish;click NextStage;show StageLock");
 		Assert.Contains("prefs: Stage3=1", s[0]);
 		Assert.Contains("SecondCam3: on", s[0]);

@@ -1,7 +1,7 @@
 using Xunit;
 using static Play;
 
-/// <summary>The jobs D1..D10 of the game whose menu is Menu_Manager, then the rules they rest on.</summary>
+/// <summary>The jobs of the game whose menu is Menu_Manager, then the rules they rest on.</summary>
 public class Menu_ManagerTests {
 
 	const string Menu = "wait 5;";
@@ -9,7 +9,7 @@ public class Menu_ManagerTests {
 	const string Clear1 = "enter Ctag1;enter Ctag2;enter Ctag3;enter Ftag;";
 
 	[Fact]
-	public void D1_LoadingScreen () {
+	public void LoadingScreen () {
 		string[] s = Shows("Menu_Manager", "wait 3.9;show none;wait 0.2;show none");
 		Assert.Contains("ad: admob banner defaultBanner 500x240 TOP_CENTER", s[0]);
 		Assert.Contains("level=0", s[0]);
@@ -17,7 +17,7 @@ public class Menu_ManagerTests {
 	}
 
 	[Fact]
-	public void D2_MenuStart () {
+	public void MenuStart () {
 		string[] s = Shows("Menu_Manager", Menu + "show");
 		Assert.Contains("ad: admob banner defaultBanner SmartBanner TOP_CENTER", s[0]);
 		Assert.Contains("mainmenupanel: on", s[0]);
@@ -29,7 +29,7 @@ public class Menu_ManagerTests {
 	}
 
 	[Fact]
-	public void D3_Garage () {
+	public void Garage () {
 		string[] s = Shows("Menu_Manager", Menu + "click GotoNextPanel;show;click nextAkela;show;click nextDusra;show;click previousTeesra;show speedtxt;"
 			+ "click previousDusra;show;click selectmode;wait 1;show");
 		Assert.Contains("carselectpanel: on", s[0]);
@@ -59,7 +59,7 @@ public class Menu_ManagerTests {
 	}
 
 	[Fact]
-	public void D4_ModesAndStages () {
+	public void ModesAndStages () {
 		string[] s = Shows("Menu_Manager", Menu + "click selectmode;click level_mode;show;click back;show;click ReturnToMainMenu;show main;"
 			+ "click ShowInterstitial;click ShowInterstitial;click rateUs;" + string.Concat(System.Linq.Enumerable.Repeat("click proof;", 9)) + "show prooftxt;"
 			+ "click proof;click proof;click proof;show prooftxt;click free_mode;show loading;wait 4.9;show none;wait 0.2;show none");
@@ -80,7 +80,7 @@ public class Menu_ManagerTests {
 	}
 
 	[Fact]
-	public void D5_PlayStart () {
+	public void PlayStart () {
 		string[] s = Shows("Menu_Manager", Menu + "click GotoNextPanel;click nextAkela;click selectmode;click level_mode;click Stage1;show loading;wait 5;show");
 		Assert.Contains("loading_panel: on", s[0]);
 		Assert.Contains("level=1", s[0]);
@@ -93,7 +93,7 @@ public class Menu_ManagerTests {
 	}
 
 	[Fact]
-	public void D6_Checkpoints () {
+	public void Checkpoints () {
 		string[] s = Shows("Menu_Manager", Stage1 + "enter Ctag1;show CheckPoint;enter Ctag2;enter Ctag3;show CheckPoint;enter Ftag;show");
 		Assert.Contains("CheckPoint1: off", s[0]);
 		Assert.Contains("CheckPoint2: on", s[0]);
@@ -108,7 +108,7 @@ public class Menu_ManagerTests {
 	}
 
 	[Fact]
-	public void D7_Countdown () {
+	public void Countdown () {
 		string[] s = Shows("Menu_Manager", Stage1 + "show countdownText;wait 1.9;show countdownText;wait 0.1;show countdownText");
 		Assert.Contains("text=\"16\"", s[0]);
 		Assert.Contains("text=\"16\"", s[1]);
@@ -116,7 +116,7 @@ public class Menu_ManagerTests {
 	}
 
 	[Fact]
-	public void D8_PauseMenu () {
+	public void PauseMenu () {
 		string[] s = Shows("Menu_Manager", Menu + "click nextAkela;click Stage1;wait 5;click pause;show;click resume;show;click pause;click restart;show loading;wait 1.1;show none;"
 			+ "click goToMainMenu;show none;click Stage1;wait 5;show jeep;click next;show");
 		Assert.Contains("timeScale=0.0001", s[0]);
@@ -137,14 +137,14 @@ public class Menu_ManagerTests {
 	}
 
 	[Fact]
-	public void D9_Reset () {
+	public void Reset () {
 		string[] s = Shows("Menu_Manager", Stage1 + "enter Ctag1;show none;key R;show CheckPoint1");
 		Assert.Contains("level: 2", s[1]);
 		Assert.Contains("CheckPoint1: on", s[1]);
 	}
 
 	[Fact]
-	public void D10_BrakeZones () {
+	public void BrakeZones () {
 		string output = Run("Menu_Manager", Stage1 + "gizmos");
 		Assert.Contains("gizmo cube: pos=(-600.00, 23.00, -500.00) size=(10.00, 4.00, 20.00) color=(1.00, 0.00, 0.00, 0.25)", output);
 		Assert.Contains("gizmo cube: pos=(120.00, 53.00, -480.00) size=(12.00, 4.00, 12.00) color=(1.00, 0.00, 0.00, 0.25)", output);
